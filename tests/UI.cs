@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZenreVel.Tests
+{
+    /// <summary>
+    /// Drives the windows under Mono's WinForms as a person would.
+    /// </summary>
+    static class UI
+    {
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static readonly string Articles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "articles.json");
+
+        /// <summary>
+        /// Clicks the control and returns the text of each message box the click showed, closing it.
+        /// </summary>
+        public static List<string> Click(Control control)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add(Get<string>(box, "msgbox_text"));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                typeof(Control).GetMethod("OnClick", Members).Invoke(control, new object[] { EventArgs.Empty });
+            }
+            return shown;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Members).GetValue(owner);
+        }
+
+        public static string Log()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+    }
+}
