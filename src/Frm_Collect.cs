@@ -84,8 +84,6 @@ namespace ZenreVel
             if (ArticleData != null)
             {
                 Pl_Content.Controls.Clear();
-                // With Dock Top each new bar lands above earlier ones, so items A, B, C show as C,
-                // B, A.
                 for (int i = 0; i < ArticleData.Count; i++)
                 {
                     CollectionBar Sb = new CollectionBar(this);
@@ -98,6 +96,7 @@ namespace ZenreVel
                     Sb.SetTime((DateTime.Parse(ArticleData[i].create_time)).ToString("yyyy-MM-dd"));
                     Sb.Dock = DockStyle.Top;
                     Pl_Content.Controls.Add(Sb);
+                    Sb.BringToFront();
                 }
 
                 Pl_Content.Refresh();

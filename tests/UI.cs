@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,6 +40,26 @@ namespace ZenreVel.Tests
                 typeof(Control).GetMethod("OnClick", Members).Invoke(control, new object[] { EventArgs.Empty });
             }
             return shown;
+        }
+
+        /// <summary>
+        /// Runs the action with PolicyServerUrl pointing at a port where no server listens, by way of
+        /// the settings that Mono's ConfigurationManager keeps loaded.
+        /// </summary>
+        public static void WithServerDown(Action action)
+        {
+            string url = ConfigurationManager.AppSettings["PolicyServerUrl"];
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            KeyValueConfigurationElement setting = Get<Configuration>(system, "cfg").AppSettings.Settings["PolicyServerUrl"];
+            setting.Value = "http://127.0.0.1:1/";
+            try
+            {
+                action();
+            }
+            finally
+            {
+                setting.Value = url;
+            }
         }
 
         public static T Get<T>(object owner, string field)
