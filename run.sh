@@ -4,6 +4,7 @@
 # Either way the stub policy server runs at the address of src/App.config until the end.
 set -e
 cd "$(dirname "$0")"
+gcc -shared -fPIC -o stubs/user32/libuser32.so stubs/user32/user32.c
 dotnet build
 url=$(grep -o 'http://127.0.0.1:[0-9]*' src/App.config)
 dotnet stubs/PolicyServer/bin/Debug/net10.0/PolicyServer.dll --urls "$url" --data stubs/articles.json --Logging:LogLevel:Default=Warning &

@@ -67,7 +67,16 @@ namespace ZenreVel
             if (Uri.TryCreate(NewsUrl, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                Process.Start(uri.AbsoluteUri);
+                // Mono's shell execute no longer hands a URL on to xdg-open, so under Unix the link
+                // goes to xdg-open by name; Windows opens it as before.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + uri.AbsoluteUri + "\"");
+                }
+                else
+                {
+                    Process.Start(uri.AbsoluteUri);
+                }
             }
         }
         /// <summary>

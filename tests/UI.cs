@@ -37,9 +37,17 @@ namespace ZenreVel.Tests
                     }
                 };
                 timer.Start();
-                typeof(Control).GetMethod("OnClick", Members).Invoke(control, new object[] { EventArgs.Empty });
+                Raise(control, "OnClick", EventArgs.Empty);
             }
             return shown;
+        }
+
+        /// <summary>
+        /// Calls the control's protected On… method, as a mouse event does.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, Members).Invoke(control, new object[] { e });
         }
 
         /// <summary>
