@@ -65,9 +65,9 @@ namespace ZenreVel.Tests
                 Assert.Same(icon, star.BackgroundImage);
 
                 star = UI.Get<Button>(bars[2], "Btn_Store");
-                UI.WithServerDown(() => Assert.Equal(new[] { "异常错误！收藏失败！" }, UI.Click(star)));
+                string log = UI.WithServerDown(() => Assert.Equal(new[] { "异常错误！收藏失败！" }, UI.Click(star)));
+                Assert.Contains("政策法规:收藏新闻", log);
                 Assert.Equal(0, UI.Get<int>(bars[2], "IsCollected"));
-                Assert.Contains("政策法规:收藏新闻", UI.Log());
                 Assert.Equal(new[] { 2 }, Held(201));
             }
         }
@@ -84,14 +84,14 @@ namespace ZenreVel.Tests
                 Assert.Equal("自2021年1月1日起施行，婚姻法、继承法、合同法等同时废止。", UI.Get<Label>(rows[0], "Lb_Summary").Text);
                 Assert.Equal("2020-05-28", UI.Get<Label>(rows[0], "Lbtime").Text);
             }
-            UI.WithServerDown(() =>
+            string log = UI.WithServerDown(() =>
             {
                 using (Frm_Collect window = OpenCollection(202))
                 {
                     Assert.Empty(Rows(window));
                 }
             });
-            Assert.Contains("政策法规:我的收藏下载数据", UI.Log());
+            Assert.Contains("政策法规:我的收藏下载数据", log);
         }
 
         [Fact]

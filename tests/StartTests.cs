@@ -58,8 +58,9 @@ namespace ZenreVel.Tests
         [Fact]
         public void LogEntryReachesTheLogFile()
         {
-            LogOpera.WriteLogFile("政策法规:测试", "条目 " + System.Guid.NewGuid());
-            Assert.Contains("政策法规:测试", UI.Log());
+            string entry = "条目 " + System.Guid.NewGuid();
+            LogOpera.WriteLogFile("政策法规:测试", entry);
+            Assert.Contains("政策法规:测试" + System.Environment.NewLine + entry, UI.Log());
         }
     }
 }

@@ -52,10 +52,11 @@ namespace ZenreVel.Tests
 
         /// <summary>
         /// Runs the action with PolicyServerUrl pointing at a port where no server listens, by way of
-        /// the settings that Mono's ConfigurationManager keeps loaded.
+        /// the settings that Mono's ConfigurationManager keeps loaded, and returns what the log gained.
         /// </summary>
-        public static void WithServerDown(Action action)
+        public static string WithServerDown(Action action)
         {
+            string log = Log();
             string url = ConfigurationManager.AppSettings["PolicyServerUrl"];
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             KeyValueConfigurationElement setting = Get<Configuration>(system, "cfg").AppSettings.Settings["PolicyServerUrl"];
@@ -63,6 +64,7 @@ namespace ZenreVel.Tests
             try
             {
                 action();
+                return Log().Substring(log.Length);
             }
             finally
             {
