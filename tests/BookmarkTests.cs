@@ -44,7 +44,7 @@ namespace ZenreVel.Tests
             using (Form main = Program.CreateMainWindow(new[] { UI.Articles, "201" }))
             {
                 main.Show();
-                List<AticleBar> bars = main.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<AticleBar>().ToList();
+                List<AticleBar> bars = UI.ArticleBars(main);
                 Button star = UI.Get<Button>(bars[0], "Btn_Store");
                 Image icon = star.BackgroundImage;
 

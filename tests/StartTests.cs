@@ -21,7 +21,7 @@ namespace ZenreVel.Tests
             using (Form main = Program.CreateMainWindow(new[] { UI.Articles }))
             {
                 main.Show();
-                List<AticleBar> bars = main.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<AticleBar>().ToList();
+                List<AticleBar> bars = UI.ArticleBars(main);
                 Assert.Equal(articles.Select(a => a.title), bars.Select(b => UI.Get<Label>(b, "Lbtitle").Text));
                 Assert.Equal("2017-03-02", UI.Get<Label>(bars[0], "Lbtime").Text);
 

@@ -72,6 +72,14 @@ namespace ZenreVel.Tests
             }
         }
 
+        /// <summary>
+        /// The AticleBars of the main window, in the order of the articles file.
+        /// </summary>
+        public static List<AticleBar> ArticleBars(Form main)
+        {
+            return main.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<AticleBar>().ToList();
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, Members).GetValue(owner);
