@@ -73,6 +73,7 @@ namespace ZenreVel
             this.Name = "Frm_Collect";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_Collect_FormClosed);
             this.Load += new System.EventHandler(this.Frm_Collect_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Frm_Collect_MouseDown);
             this.ResumeLayout(false);

@@ -11,8 +11,8 @@ namespace ZenreVel
     {
         public List<T_LAWS_ARTICLE> ArticleData;
         /// <summary>
-        /// Static, so it is shared by all instances; set on construction and cleared only by the
-        /// close button.
+        /// Static, so it is shared by all instances; set on construction and cleared when the form
+        /// closes, by the close button or otherwise.
         /// </summary>
         public static bool isOpen = false;
         public Frm_Collect()
@@ -33,6 +33,11 @@ namespace ZenreVel
         {
             isOpen = false;
             this.Close();
+        }
+
+        private void Frm_Collect_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            isOpen = false;
         }
 
         private void Frm_Collect_Load(object sender, EventArgs e)
@@ -83,7 +88,13 @@ namespace ZenreVel
         {
             if (ArticleData != null)
             {
+                Control[] oldBars = new Control[Pl_Content.Controls.Count];
+                Pl_Content.Controls.CopyTo(oldBars, 0);
                 Pl_Content.Controls.Clear();
+                foreach (Control oldBar in oldBars)
+                {
+                    oldBar.Dispose();
+                }
                 for (int i = 0; i < ArticleData.Count; i++)
                 {
                     CollectionBar Sb = new CollectionBar(this);
