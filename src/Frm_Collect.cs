@@ -60,8 +60,7 @@ namespace ZenreVel
            try
             {
                 PolicyNewsService polocyService = new PolicyNewsService();
-                this.
-                ArticleData = polocyService.GetLawArticleCollection(StaticUtils.currentUser.user_id); 
+                this.ArticleData = polocyService.GetLawArticleCollection(StaticUtils.currentUser.user_id);
             }
             catch(Exception ex)
             {
